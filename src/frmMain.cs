@@ -285,16 +285,16 @@ namespace Excel_to_Elcad
 
             // COM references are released from worksheet to application, then set to null. The
             // forced collection lets the Excel process exit.
-            if (WorkSheet != null)
+            if (WorkSheet != null && System.Runtime.InteropServices.Marshal.IsComObject(WorkSheet))
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(WorkSheet);
             }
-            if (WorkBook != null)
+            if (WorkBook != null && System.Runtime.InteropServices.Marshal.IsComObject(WorkBook))
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(WorkBook);
             }
 
-            if (Excel != null)
+            if (Excel != null && System.Runtime.InteropServices.Marshal.IsComObject(Excel))
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(Excel);
             }
