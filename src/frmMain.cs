@@ -440,9 +440,9 @@ namespace Excel_to_Elcad
             int i = 0;
             int ToAdd = 0;
             // Each pass takes the rest of the value from position i, cuts one chunk from it, and
-            // moves i forward by the chunk length minus one, which steps over a one-character
-            // separator.
-            while (i < cellValue.Length - 1)
+            // moves i forward by the chunk length less the separator's length. A rest that fits in
+            // one line is the last piece and ends the loop.
+            while (i < cellValue.Length)
             {
                 string tmpC = cellValue.Substring(i, cellValue.Length - ToAdd);
                 if (tmpC.Length <= lineLimit)
@@ -453,7 +453,9 @@ namespace Excel_to_Elcad
                 currentStr = CorrectString(tmpC, lineLimit, wrap);
 
                 resultStr += currentStr;
-                currentLen = currentStr.Length - 1;
+                if (tmpC.Length <= lineLimit)
+                    break;
+                currentLen = currentStr.Length - txtSeparator.Text.Length;
                 ToAdd += currentLen;
                 i += currentLen;
             }
@@ -473,9 +475,9 @@ namespace Excel_to_Elcad
             int line = 0;
 
             // A remainder that is empty or a single break character cannot be cut, so the stored
-            // line_ is returned with '#'.
+            // line_ is returned with the separator.
             if (str == " " || str == "-" || str == "_" || str == "." || str == "")
-                return line_ + "#";
+                return line_ + txtSeparator.Text;
 
             if (str.Length <= lineLimit)
                 return str;

@@ -171,4 +171,22 @@ public class FormTests : IDisposable
         Assert.True(form.Enabled);
         Assert.Equal(170, form.Height);
     }
+
+    string Split(string value, int lineLimit, bool wrap, string separator)
+    {
+        Field("txtSeparator").Text = separator;
+        MethodInfo correctCells = typeof(frmMain).GetMethod("CorrectCells", BindingFlags.NonPublic | BindingFlags.Instance);
+        return (string)correctCells.Invoke(form, new object[] { value, lineLimit, wrap });
+    }
+
+    [Fact]
+    public void SplittingKeepsEveryCharacterAndCutsWhereTheRulesSay()
+    {
+        Assert.Equal("ABCDE#FGHIJ#KLMNO#PQRST#UVWXY#Z0123#45678#9", Split("ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789", 5, false, "#"));
+        Assert.Equal("ABCDE||FGHIJ||KL", Split("ABCDEFGHIJKL", 5, false, "||"));
+        Assert.Equal("ABCDEF/GHIJKL/MNOPQR/STUVWX/YZ", Split("ABCDEFGHIJKLMNOPQRSTUVWXYZ", 5, true, "/"));
+        Assert.Equal("abc# defgh", Split("abc defgh", 5, true, "#"));
+        Assert.Equal("abc d#efgh", Split("abc defgh", 5, false, "#"));
+        Assert.Equal("abc defgh", Split("abc defgh", 9, true, "#"));
+    }
 }
