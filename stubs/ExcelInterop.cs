@@ -55,6 +55,9 @@ namespace Microsoft.Office.Interop.Excel
         public Sheets Sheets { get; }
         public bool Saved { get; set; }
 
+        /// <summary>
+        /// The first sheet, which is the active one in a new workbook.
+        /// </summary>
         public object ActiveSheet
         {
             get { return new Worksheet(book.Worksheet(1)); }
