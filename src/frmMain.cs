@@ -184,18 +184,34 @@ namespace Excel_to_Elcad
             //open and select the excel file
             Excel = new Excel.Application();
             Excel.Visible = false;
-            WorkBook = Excel.Workbooks.Open(txtFileAddress.Text);
+            try
+            {
+                WorkBook = Excel.Workbooks.Open(txtFileAddress.Text);
+            }
+            catch (Exception ex)
+            {
+                // A file that cannot be opened as a workbook is shown as a message, and Excel is
+                // quit and let go.
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                Excel.Quit();
+                Excel = null;
+                return false;
+            }
 
             try
             {
                 // A sheet name that does not exist throws here. That is turned into a message and
-                // false.
+                // false, and the workbook and Excel are closed and let go.
                 WorkSheet = WorkBook.Sheets[txtSheet.Text];
             }
             catch
             {
                 MessageBox.Show("Sheet doesn't Exist. Check Sheet Name.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txtSheet.Select();
+                WorkBook.Close(false, null, null);
+                Excel.Quit();
+                WorkBook = null;
+                Excel = null;
                 return false;
             }
 
@@ -261,9 +277,9 @@ namespace Excel_to_Elcad
             for (int i = 1; i <= rowN; i++)
             {
                 IncreaseBar(y, "Reading: ");
-                // Each cell in the counted range is read as a string and trimmed of the break
-                // characters in chr before splitting.
-                val = currentWorksheet.Cells[i, 1].Value;
+                // Each cell in the counted range is read as text, a number or date included, and
+                // trimmed of the break characters in chr before splitting.
+                val = currentWorksheet.Cells[i, 1].Value + "";
 
                 currentWorksheet.Cells[i, 1].Value = CorrectCells(val.Trim(chr), txtLineLen.Value, chkWrap.Checked);
                 this.Refresh();
@@ -374,12 +390,14 @@ namespace Excel_to_Elcad
                             eRows = 0;
                             break;
                         }
+                        n++;
 
                         this.Refresh();
                         this.Refresh();
                     }
 
-                    // n stays 0, so wrapping and left alignment are applied only to A1:G1.
+                    // n counts the rows copied before the last one, so wrapping and left alignment
+                    // are applied to A1:G of the last row copied.
                     Excel.Range r = ws.get_Range("A1", "G" + (n + 1).ToString());
                     r.WrapText = true;
                     r.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
@@ -448,7 +466,7 @@ namespace Excel_to_Elcad
                 if (tmpC.Length <= lineLimit)
                     line_ = tmpC;
                 else
-                    line_ = tmpC.Substring(0, lineLimit + 1);
+                    line_ = tmpC.Substring(0, lineLimit);
 
                 currentStr = CorrectString(tmpC, lineLimit, wrap);
 

@@ -73,7 +73,7 @@ public class FormTests : IDisposable
         return seen;
     }
 
-    string MakeWorkbook(params string[] column1)
+    string MakeWorkbook(params object[] column1)
     {
         string path = Path.Combine(dir, "input.xlsx");
         using (XLWorkbook book = new XLWorkbook())
@@ -111,7 +111,7 @@ public class FormTests : IDisposable
     [Fact]
     public void RunSplitsColumnOneIntoTheSavedWorkbookAndLeavesTheInputAlone()
     {
-        string input = MakeWorkbook("The quick brown fox", "Short", "ExactlyTen");
+        string input = MakeWorkbook("The quick brown fox", "Short", "ExactlyTen", 12345);
         byte[] before = File.ReadAllBytes(input);
         string output = Path.Combine(dir, "input_Edited.xlsx");
         Field("txtFileAddress").Text = input;
@@ -128,6 +128,7 @@ public class FormTests : IDisposable
             Assert.Equal("The quick# brown fox", sheet.Cell(1, 1).GetString());
             Assert.Equal("Short", sheet.Cell(2, 1).GetString());
             Assert.Equal("ExactlyTen", sheet.Cell(3, 1).GetString());
+            Assert.Equal("12345", sheet.Cell(4, 1).GetString());
         }
         Assert.Equal(before, File.ReadAllBytes(input));
         Assert.True(form.Enabled);
@@ -167,7 +168,12 @@ public class FormTests : IDisposable
         Field("txtSheet").Text = "Nope";
         Assert.Equal("Sheet doesn't Exist. Check Sheet Name.", Answering(run.PerformClick, "Yes", "OK")[1]);
 
-        Assert.Equal(new[] { input }, Directory.GetFiles(dir));
+        string broken = Path.Combine(dir, "broken.xlsx");
+        File.WriteAllText(broken, "not a workbook");
+        Field("txtFileAddress").Text = broken;
+        Assert.Equal(2, Answering(run.PerformClick, "Yes", "OK").Count);
+
+        Assert.Equal(new[] { broken, input }, Directory.GetFiles(dir).OrderBy(f => f));
         Assert.True(form.Enabled);
         Assert.Equal(170, form.Height);
     }
@@ -184,8 +190,8 @@ public class FormTests : IDisposable
     {
         Assert.Equal("ABCDE#FGHIJ#KLMNO#PQRST#UVWXY#Z0123#45678#9", Split("ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789", 5, false, "#"));
         Assert.Equal("ABCDE||FGHIJ||KL", Split("ABCDEFGHIJKL", 5, false, "||"));
-        Assert.Equal("ABCDEF/GHIJKL/MNOPQR/STUVWX/YZ", Split("ABCDEFGHIJKLMNOPQRSTUVWXYZ", 5, true, "/"));
-        Assert.Equal("abc# defgh", Split("abc defgh", 5, true, "#"));
+        Assert.Equal("ABCDE/FGHIJ/KLMNO/PQRST/UVWXY/Z", Split("ABCDEFGHIJKLMNOPQRSTUVWXYZ", 5, true, "/"));
+        Assert.Equal("abc# defg#h", Split("abc defgh", 5, true, "#"));
         Assert.Equal("abc d#efgh", Split("abc defgh", 5, false, "#"));
         Assert.Equal("abc defgh", Split("abc defgh", 9, true, "#"));
     }
