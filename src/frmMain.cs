@@ -273,7 +273,6 @@ namespace Excel_to_Elcad
                 y = 1;
 
             string val;
-            Excel.Range range = currentWorksheet.Rows;
             for (int i = 1; i <= rowN; i++)
             {
                 IncreaseBar(y, "Reading: ");
@@ -401,12 +400,6 @@ namespace Excel_to_Elcad
                     Excel.Range r = ws.get_Range("A1", "G" + (n + 1).ToString());
                     r.WrapText = true;
                     r.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
-                }
-                else
-                {
-                    string versionString = DateTime.Now.ToString("s");
-                    versionString = versionString.Replace(':', '-');
-                    versionString = versionString.Replace("T", "__");
                 }
 
                 using (System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog())
