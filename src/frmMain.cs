@@ -483,7 +483,6 @@ namespace Excel_to_Elcad
         string CorrectString(string str, int lineLimit, bool wrap)
         {
             int len = 0;
-            int line = 0;
 
             // A remainder that is empty or a single break character cannot be cut, so the stored
             // line_ is returned with the separator.
@@ -506,8 +505,7 @@ namespace Excel_to_Elcad
                 {
                     // Both the limit and the string shrink by one, so the recursion ends after at
                     // most lineLimit steps.
-                    line = lineLimit -= 1;
-                    return CorrectString(tmpStr.Substring(0, len), line, wrap);
+                    return CorrectString(tmpStr.Substring(0, len), lineLimit - 1, wrap);
                 }
             }
             catch
